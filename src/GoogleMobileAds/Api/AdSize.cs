@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Banner size, named by IGoogleMobileAdsBannerClient. No banner is shown.
+    /// </summary>
+    public class AdSize
+    {
+    }
+}
