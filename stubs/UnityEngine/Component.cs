@@ -80,9 +80,15 @@ namespace UnityEngine
 
         public void SetParent(Transform newParent)
         {
-            if (parent == null) { Engine.roots.Remove(gameObject); } else { parent.children.Remove(this); }
+            Detach();
             parent = newParent;
             parent.children.Add(this);
+        }
+
+        // Takes the object out of the scene's roots or its parent's children.
+        internal void Detach()
+        {
+            if (parent == null) { Engine.roots.Remove(gameObject); } else { parent.children.Remove(this); }
         }
 
         internal override Component Copy()

@@ -24,7 +24,7 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             GameObject gone = (GameObject)obj;
-            if (gone.transform.parent == null) { Engine.roots.Remove(gone); } else { gone.transform.parent.children.Remove(gone.transform); }
+            gone.transform.Detach();
             gone.Kill();
         }
     }
