@@ -27,18 +27,18 @@ public class movement : MonoBehaviour {
 		GetComponent<Rigidbody>().AddForce(new Vector3(v, 0, -h));
 
 		// Each flag starts at 0, is 1 while its button is held and 2 after release. A held button
-		// replaces the velocity every frame, and a later check overrides an earlier one.
+		// sets a velocity of 6 a second, whatever the frame rate, and a later check overrides an earlier one.
 		if(L1 == 1){
-			GetComponent<Rigidbody>().velocity = new Vector3(-300* Time.deltaTime, 0, 0);
+			GetComponent<Rigidbody>().velocity = new Vector3(-6, 0, 0);
 		}
 		if(L2 == 1){
-			GetComponent<Rigidbody>().velocity = new Vector3(300* Time.deltaTime, 0, 0);
+			GetComponent<Rigidbody>().velocity = new Vector3(6, 0, 0);
 		}
 		if(L3 == 1){
-			GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 300* Time.deltaTime);
+			GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 6);
 		}
 		if(L4 == 1){
-			GetComponent<Rigidbody>().velocity = new Vector3(0, 0, -300* Time.deltaTime);
+			GetComponent<Rigidbody>().velocity = new Vector3(0, 0, -6);
 		}
 
 	}

@@ -25,6 +25,12 @@ public class PlayAdd : MonoBehaviour {
             StartCoroutine(LoadAddI()); }
     }
 
+    // The ad goes with the scene, so a reloaded scene does not keep the old one alive.
+    void OnDestroy()
+    {
+        interstitial.Destroy();
+    }
+
     IEnumerator LoadAddI()
     {
         // Half-second pause before the ad is shown.

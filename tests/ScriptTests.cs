@@ -21,6 +21,10 @@ public class ScriptTests {
         roll.LeftDown();
         Engine.Frame();
         Assert.Equal(-6f, body.velocity.x, 4);
+        // The speed is the same at 100 frames a second.
+        Time.deltaTime = 0.01f;
+        Engine.Frame();
+        Assert.Equal(-6f, body.velocity.x, 4);
         // Up is checked after left, so it wins while both are held.
         roll.UPDown();
         Engine.Frame();

@@ -107,7 +107,7 @@ namespace UnityEngine
         }
 
         // Messages are found by name, private methods included.
-        private static void Call(MonoBehaviour b, string message, object[] args)
+        internal static void Call(MonoBehaviour b, string message, object[] args)
         {
             MethodInfo method = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             if (method != null) { method.Invoke(b, BindingFlags.DoNotWrapExceptions, null, args, null); }
@@ -173,7 +173,8 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static readonly float deltaTime = 0.02f;
+        // The host may change the frame time to play at another frame rate.
+        public static float deltaTime = 0.02f;
 
         public static float time { get; internal set; }
     }

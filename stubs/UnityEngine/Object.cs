@@ -110,6 +110,8 @@ namespace UnityEngine
         internal void Kill()
         {
             destroyed = true;
+            // Scripts that have started hear OnDestroy.
+            foreach (MonoBehaviour b in GetComponents<MonoBehaviour>().Where(b => b.started)) { Engine.Call(b, "OnDestroy", null); }
             foreach (Transform child in transform.children) { child.gameObject.Kill(); }
         }
     }

@@ -39,6 +39,11 @@ namespace GoogleMobileAds.Api
             client.ShowInterstitial();
         }
 
+        public void Destroy()
+        {
+            client.DestroyInterstitial();
+        }
+
         void IAdListener.FireAdLoaded()
         {
             if (AdLoaded != null) { AdLoaded(this, EventArgs.Empty); }
