@@ -3,10 +3,10 @@ using UnityEngine;
 public class movement : MonoBehaviour {
 	private float h;
 	private float v;
-	private int L1;
-	private int L2;
-	private int L3;
-	private int L4;
+	private int leftButton;
+	private int rightButton;
+	private int upButton;
+	private int downButton;
 	// Use this for initialization
 	void Start () {
 
@@ -17,9 +17,6 @@ public class movement : MonoBehaviour {
 		if(Input.GetKey (KeyCode.Escape)){
 			Application.Quit();
 		}
-		h = Input.GetAxis ("Horizontal");
-		v = Input.GetAxis ("Vertical");
-
 		h = Input.GetAxis ("Horizontal") * 1000 *Time.deltaTime;
 		v = Input.GetAxis ("Vertical") * 1000 *Time.deltaTime;
 
@@ -28,42 +25,42 @@ public class movement : MonoBehaviour {
 
 		// Each flag starts at 0, is 1 while its button is held and 2 after release. A held button
 		// sets a velocity of 6 a second, whatever the frame rate, and a later check overrides an earlier one.
-		if(L1 == 1){
+		if(leftButton == 1){
 			GetComponent<Rigidbody>().velocity = new Vector3(-6, 0, 0);
 		}
-		if(L2 == 1){
+		if(rightButton == 1){
 			GetComponent<Rigidbody>().velocity = new Vector3(6, 0, 0);
 		}
-		if(L3 == 1){
+		if(upButton == 1){
 			GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 6);
 		}
-		if(L4 == 1){
+		if(downButton == 1){
 			GetComponent<Rigidbody>().velocity = new Vector3(0, 0, -6);
 		}
 
 	}
 	public void LeftDown(){
-		L1= 1;
+		leftButton= 1;
 	}
 	public void LeftUP(){
-		L1= 2;
+		leftButton= 2;
 	}
 	public void RightDown(){
-		L2= 1;
+		rightButton= 1;
 	}
 	public void RightUP(){
-		L2= 2;
+		rightButton= 2;
 	}
 	public void UPDown(){
-		L3= 1;
+		upButton= 1;
 	}
 	public void UPUP(){
-		L3= 2;
+		upButton= 2;
 	}
 	public void DownDown(){
-		L4= 1;
+		downButton= 1;
 	}
 	public void DownUP(){
-		L4= 2;
+		downButton= 2;
 	}
 }
