@@ -10,8 +10,7 @@ using UnityEngine.UI;
 public class LoadProg : MonoBehaviour {   ///Main Menu Load Class
 
     public GameObject pand;
-    private float LoadProgree;
-    private int L1;
+    private float loadProgress;
     public Text perct;
     public static int HideBanner;
 
@@ -51,14 +50,13 @@ public class LoadProg : MonoBehaviour {   ///Main Menu Load Class
   
         pand.SetActive (true);
         AsyncOperation  async = Application.LoadLevelAsync("cAR1"); 
-        perct.text = "Percent " + LoadProgree + " %";
+        perct.text = "Percent " + loadProgress + " %";
         
         while(!async.isDone) {
             // progress runs from 0 to 1, so 0.456 shows as "Percent 45 %". The int cast drops the
             // fraction.
-            LoadProgree = async.progress*100;
-            L1 = (int)LoadProgree;
-            perct.text = "Percent " + L1 + " %";
+            loadProgress = async.progress*100;
+            perct.text = "Percent " + (int)loadProgress + " %";
             yield return null;                              //In next frame from next will start from here             
         }
         
@@ -69,12 +67,11 @@ public class LoadProg : MonoBehaviour {   ///Main Menu Load Class
         
         pand.SetActive (true);
         AsyncOperation async2 = Application.LoadLevelAsync("cAR1");  //Here Load the next level
-        perct.text = "Percent " + LoadProgree + " %";
+        perct.text = "Percent " + loadProgress + " %";
       
         while(!async2.isDone) {
-            LoadProgree = async2.progress*100;
-            L1 = (int)LoadProgree;
-            perct.text = "Percent " + L1 + " %";
+            loadProgress = async2.progress*100;
+            perct.text = "Percent " + (int)loadProgress + " %";
             yield return null;
         }
 
