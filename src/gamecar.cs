@@ -81,18 +81,14 @@ public class gamecar : MonoBehaviour {
 	void FixedUpdate ()
 	{
 
-        float steerIn = Input.GetAxis("Horizontal") * steer;
-        float motorIn = -Input.GetAxis("Vertical") * motor;
-
-
         // Drive torque applies only below TopSpeed. It is negative, so acc 60 gives -60000 on each
         // wheel.
         if (CarSpd < TopSpeed)
         {
-            T3.motorTorque = -1000F*acc*1;
-            T4.motorTorque = -1000F * acc*1;
-            T1.motorTorque = -1000F * acc*1;
-            T2.motorTorque = -1000F * acc*1;
+            T3.motorTorque = -1000F*acc;
+            T4.motorTorque = -1000F * acc;
+            T1.motorTorque = -1000F * acc;
+            T2.motorTorque = -1000F * acc;
         }
         else
         {
@@ -184,8 +180,8 @@ public class gamecar : MonoBehaviour {
         // release.
         if (CarSpd > 1)
         {
-            if (L11 == 1) { L10 += (float)(1.5); }
-            if (L11 == 2) { L10 += (float)(0.7); }
+            if (L11 == 1) { L10 += 1.5f; }
+            if (L11 == 2) { L10 += 0.7f; }
         }
 
 
@@ -270,7 +266,7 @@ public class gamecar : MonoBehaviour {
 		{
             // Pitch runs from 0.5 at the bottom of a band to 1.5 at the top, so band 40 to 80 at
             // 60 km/h gives 1.0. Adjacent entries must differ.
-            firing.pitch = 0.5f + (CarSpd - GearMin) / (GearMax - GearMin)/1 ; //Engine sound 
+            firing.pitch = 0.5f + (CarSpd - GearMin) / (GearMax - GearMin); //Engine sound 
 		}
 
 
@@ -365,7 +361,7 @@ public class gamecar : MonoBehaviour {
     }
 
 
-    IEnumerator Sttp()
+    IEnumerator Stop()
     {
         acc = -100;
         yield return new WaitForSeconds(1.5f);
