@@ -13,12 +13,12 @@ public class NEwAICAR : MonoBehaviour {
 
     private List<GameObject> Cars;
    
-    private int i1, j, N1, R, RR, R1;
+    private int next, j, model, lane, RR, R1;
     private int k = 25;
  
     public static float T1;
     private float CarSpd;
-    private float TN;
+    private float spawnInterval;
 
 	void Start () {
 
@@ -29,15 +29,15 @@ public class NEwAICAR : MonoBehaviour {
 
             // The int overload of Random.Range excludes its upper bound, so Car1 needs at least 5
             // prefabs.
-            N1 = Random.Range(0, 5);
-            GameObject cord = (GameObject)Instantiate(Car1[N1]);
-            cord.SetActive(false);
+            model = Random.Range(0, 5);
+            GameObject car = (GameObject)Instantiate(Car1[model]);
+            car.SetActive(false);
 
-            Cars.Add(cord);
+            Cars.Add(car);
         }
 
         StartCoroutine(LoadCar());
-        StartCoroutine(Car());
+        StartCoroutine(HideCars());
 
 
 	}
@@ -48,13 +48,13 @@ public class NEwAICAR : MonoBehaviour {
         // Rigidbody speed in m/s times 3.6 gives km/h, so 25 m/s reads as 90 km/h.
         CarSpd = 3.6F * Playr.GetComponent<Rigidbody>().velocity.magnitude;
 
-        // TN is the spawn interval in seconds. Speeds below 40, or exactly 70, 100, 150 or 200,
-        // match no band, so TN keeps its last value (0 at first).
-        if (CarSpd > 40 && CarSpd < 70) { TN = 3.1F; }
-        if (CarSpd > 70 && CarSpd < 100) { TN = 2.4F; }
-        if (CarSpd > 100 && CarSpd < 150) { TN = 1.6F; }
-        if (CarSpd > 150 && CarSpd < 200) { TN = 1.1F; }
-        if (CarSpd > 200) { TN = 0.9F; }
+        // The spawn interval is in seconds. Speeds below 40, or exactly 70, 100, 150 or 200, match
+        // no band, so spawnInterval keeps its last value (0 at first).
+        if (CarSpd > 40 && CarSpd < 70) { spawnInterval = 3.1F; }
+        if (CarSpd > 70 && CarSpd < 100) { spawnInterval = 2.4F; }
+        if (CarSpd > 100 && CarSpd < 150) { spawnInterval = 1.6F; }
+        if (CarSpd > 150 && CarSpd < 200) { spawnInterval = 1.1F; }
+        if (CarSpd > 200) { spawnInterval = 0.9F; }
 
     }
 
@@ -71,21 +71,21 @@ public class NEwAICAR : MonoBehaviour {
         }
         else
         {
-            R++;
-            // R cycles 1 to 4, so T1 steps through the four values in order and then wraps.
-            if (R == 1) { T1 = 74.73f; } else { if (R == 2) { T1 = 69.10f; } else { if (R == 3) { T1 = 63.82f; } else { if (R == 4) { T1 = 80.31f; R = 0; } } } }
+            lane++;
+            // lane cycles 1 to 4, so T1 steps through the four values in order and then wraps.
+            if (lane == 1) { T1 = 74.73f; } else { if (lane == 2) { T1 = 69.10f; } else { if (lane == 3) { T1 = 63.82f; } else { if (lane == 4) { T1 = 80.31f; lane = 0; } } } }
 
             // The car appears 250 units behind the player on the same x and y. That is inside the
-            // 300-unit hide limit in Car.
-            Cars[i1].transform.position = new Vector3(Playr.transform.position.x, Playr.transform.position.y, Playr.transform.position.z - 250);
+            // 300-unit hide limit in HideCars.
+            Cars[next].transform.position = new Vector3(Playr.transform.position.x, Playr.transform.position.y, Playr.transform.position.z - 250);
             
          
-              Cars[i1].SetActive(true);
+              Cars[next].SetActive(true);
 
-            // i1 wraps at the pool size of 20, so the oldest car is reused first.
-            i1++;
-            if (i1 == 20) { i1 = 0; }
-            yield return new WaitForSeconds(TN);
+            // next wraps at the pool size of 20, so the oldest car is reused first.
+            next++;
+            if (next == 20) { next = 0; }
+            yield return new WaitForSeconds(spawnInterval);
             StartCoroutine(LoadCar());
         }
 
@@ -104,17 +104,17 @@ public class NEwAICAR : MonoBehaviour {
         }
         else
         {
-            R = Random.Range(1, 3);
-            if (R == 1) { T1 = 63.82f; } else { if (R == 2) { T1 = 80.31f; } }
+            lane = Random.Range(1, 3);
+            if (lane == 1) { T1 = 63.82f; } else { if (lane == 2) { T1 = 80.31f; } }
 
            
-            Cars[i1].transform.position = new Vector3(Playr.transform.position.x, 0.56f, Playr.transform.position.z - 100 );
+            Cars[next].transform.position = new Vector3(Playr.transform.position.x, 0.56f, Playr.transform.position.z - 100 );
 
           
-            Cars[i1].SetActive(true);
-            i1++;
-            Debug.Log("Car Inst " + i1);
-            if (i1 == 20) { i1 = 0; }
+            Cars[next].SetActive(true);
+            next++;
+            Debug.Log("Car Inst " + next);
+            if (next == 20) { next = 0; }
             yield return new WaitForSeconds(3.1f);
             StartCoroutine(LoadCar2());
 
@@ -122,7 +122,7 @@ public class NEwAICAR : MonoBehaviour {
 
     }
 
-    IEnumerator Car()
+    IEnumerator HideCars()
     {
 
         for (int k = 0;k<20;k++)
@@ -141,7 +141,7 @@ public class NEwAICAR : MonoBehaviour {
         }
 
      yield return new WaitForSeconds(1.1f);
-     StartCoroutine(Car());
+     StartCoroutine(HideCars());
     }
     
 
