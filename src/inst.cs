@@ -15,7 +15,7 @@ public class inst : MonoBehaviour {
  
     private List<GameObject> Land;
 
-    private int i1,k,n1;
+    private int next,cycleStarted,firstExitDone;
     public static int S1, S2;
 
     private int j = 1;
@@ -62,26 +62,26 @@ public class inst : MonoBehaviour {
                 // The first exit only activates tile 0 where it is. After that, tile 0 goes after
                 // tile 2, then tile 1 after tile 0, then tile 2 after tile 1, and the cycle
                 // repeats.
-                if (k == 0)
+                if (cycleStarted == 0)
                 {
 
-                    if (n1 == 0) { Land[i1].SetActive(true); n1 = 1; }
+                    if (firstExitDone == 0) { Land[next].SetActive(true); firstExitDone = 1; }
                         
                     else 
                     {
-                        Land[i1].transform.position = Land[2].transform.GetChild(0).transform.position;
-                        Land[i1].SetActive(true); i1++; k++; }
+                        Land[next].transform.position = Land[2].transform.GetChild(0).transform.position;
+                        Land[next].SetActive(true); next++; cycleStarted++; }
                  }
 
 
 
                 else
                 {
-                    // i1 is 1 or 2 here, so i1 - 1 never goes below 0.
-                    Land[i1].transform.position = Land[i1 - 1].transform.GetChild(0).transform.position;
-                        Land[i1].SetActive(true); i1++;
+                    // next is 1 or 2 here, so next - 1 never goes below 0.
+                    Land[next].transform.position = Land[next - 1].transform.GetChild(0).transform.position;
+                        Land[next].SetActive(true); next++;
 
-                        if (i1 == 3) { i1 = 0; k = 0; n1 = 1; Debug.Log("Activated " + i1); }
+                        if (next == 3) { next = 0; cycleStarted = 0; firstExitDone = 1; Debug.Log("Activated " + next); }
                   
                 }
 
