@@ -22,7 +22,7 @@ public class PlayAdd : MonoBehaviour {
         // one per frame.
         if (Hittin.InterAdd2 == 1) {
             Hittin.InterAdd2 = 0;
-            StartCoroutine(LoadAddI()); }
+            StartCoroutine(ShowInterstitialAfterPause()); }
     }
 
     // The ad goes with the scene, so a reloaded scene does not keep the old one alive.
@@ -31,7 +31,7 @@ public class PlayAdd : MonoBehaviour {
         interstitial.Destroy();
     }
 
-    IEnumerator LoadAddI()
+    IEnumerator ShowInterstitialAfterPause()
     {
         // Half-second pause before the ad is shown.
         yield return new WaitForSeconds(0.5f);
